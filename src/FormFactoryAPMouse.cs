@@ -1,7 +1,4 @@
 using AlteDor.MessagBox;
-using LibUsbDotNet;
-using LibUsbDotNet.LibUsb;
-using LibUsbDotNet.Main;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -160,7 +157,7 @@ namespace AlteDor
 
         private void wButton_setup_Click(object sender, EventArgs e)
         {
-
+            new FormDriverSetup().ShowDialog();
         }
 
         private void wButton_product_Click(object sender, EventArgs e)

@@ -223,9 +223,9 @@ namespace AlteDor
 
                 if (info != null)
                 {
-                    // Only the part after the last backslash is written, e.g. "C:\img\M1.jpg"
+                    // Only the part after the last directory separator is written, e.g. "C:\img\M1.jpg"
                     // gives "M1.jpg".
-                    MouseImageFile.WriteConfigFile(info.fileName.Substring(info.fileName.LastIndexOf("\\") + 1));
+                    MouseImageFile.WriteConfigFile(info.fileName.Substring(info.fileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                     mouseImage.UpdateImage(true);
                 }
             }

@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using LibUsbDotNet;
-using LibUsbDotNet.Main;
 
 using WindUSB;
-using static AlteDor.AddPid;
+using AlteDor.AddPid;
 
 namespace AlteDor
 {    
@@ -27,17 +25,22 @@ namespace AlteDor
         public MouseCursor mouseCursor = new MouseCursor();
         public int mouseButtonState = 0;
         public MouseWheel mouseWheel = new MouseWheel();
+        public MouseDPI mouseDPI = new MouseDPI();
 
         bool clearBackgroud = false;
 
         USBDeviceSet usbDeviceSet = new USBDeviceSet();
         Timer reportRateTimer;
-        public GamingPro2635 application;
+        public ApMousePair application;
         bool keyDownPending;
 
         public FormMain()
         {
             InitializeComponent();
+            // The controls reach past the 524x321 design size (the setting buttons sit at y=610),
+            // so the window opens at 800x660, scaled as the designer scaled the controls.
+            this.ClientSize = new Size(ClientSize.Width * 800 / 524, ClientSize.Height * 660 / 321);
+            this.MouseWheel += new MouseEventHandler(FormMain_MouseWheel);
             // Double buffering limits flicker while the readouts repaint.
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             
@@ -48,7 +51,7 @@ namespace AlteDor
 
             // application must exist before SetParent and SetColor, which both call into it.
             // Update runs last, once parents and colours are set.
-            application = new GamingPro2635(usbDeviceSet);
+            application = new ApMousePair(usbDeviceSet);
 
             ReportRateTimerInit();
             SetParent();
@@ -86,6 +89,7 @@ namespace AlteDor
             mouseMove.SetParent(this);
             mouseCursor.SetParent(this);
             mouseWheel.SetParent(this);
+            mouseDPI.SetParent(this);
 
             appSetting.SetParent(this);
             application.SetParent(this);
@@ -112,7 +116,15 @@ namespace AlteDor
         }
         public void BackgroundInit()
         {
-
+            RePaint();
+            mouseReportRate.clear();
+            mouseButton.clear();
+            mouseMove.clear();
+            mouseCursor.clear();
+            mouseWheel.clear();
+            mouseDPI.clear();
+            application.clear();
+            Invalidate();
         }
 
         public void ShowBackgroundGrid()
@@ -166,6 +178,13 @@ namespace AlteDor
 
         private void FormMain_MouseMove(object sender, MouseEventArgs e)
         {
+            mouseMove.Show(e.X, e.Y);
+            mouseCursor.Show(e.X, e.Y);
+            mouseDPI.Show(e.X);
+            mouseReportRate.Show();
+            // Restarted on every move, so the rate clears 500 ms after the last one.
+            reportRateTimer.Stop();
+            reportRateTimer.Start();
         }
 
         private void pictureBox_wheel_MouseMove(object sender, MouseEventArgs e)
@@ -179,6 +198,10 @@ namespace AlteDor
 
         private void FormMain_Paint(object sender, PaintEventArgs e)
         {
+            if (backgroudBitmap != null)
+            {
+                e.Graphics.DrawImageUnscaled(backgroudBitmap, 0, 0);
+            }
         }
         /// <summary>
         /// Enter is taken here, before any focused button can act on it, and only marks a pending
@@ -215,6 +238,11 @@ namespace AlteDor
 
         private void FormMain_Resize(object sender, EventArgs e)
         {
+            // Before Load there is no background yet, and a minimized window has no size.
+            if (backgroudBitmap == null || WindowState == FormWindowState.Minimized)
+                return;
+            application.Update();
+            BackgroundInit();
         }
 
         private void FormMain_MouseDown(object sender, MouseEventArgs e)
@@ -332,28 +360,89 @@ namespace AlteDor
 
         int[] keyDownCount = new int[BUTTON_COUNT];
         int[] keyUpCount = new int[BUTTON_COUNT];
+
+        /// <summary>
+        /// Indexed by the button IDs, like foreColor.
+        /// </summary>
+        static readonly MouseButtons[] buttonsById = { MouseButtons.Left, MouseButtons.Middle, MouseButtons.Right, MouseButtons.XButton1, MouseButtons.XButton2 };
+        static readonly string[] buttonText = { "L", "M", "R", "X1", "X2" };
+        const int BUTTON_WIDTH = 150;
+        const int BUTTON_LABEL_WIDTH = 90;
+
         public MouseButton()
         {
+            for (int i = 0; i < BUTTON_COUNT; i++)
+            {
+                int x = BUTTON_START_X + i * BUTTON_WIDTH;
+                ButtonLabel[i] = new BackgroundLabel(buttonText[i], buttonFont, releaseForeColor, x, BUTTON_START_Y, BUTTON_LABEL_WIDTH, 86);
+                downCountLabel[i] = new BackgroundLabel("↓0", keyCountFont, foreColor[i], x + BUTTON_LABEL_WIDTH, BUTTON_START_Y + 12, BUTTON_WIDTH - BUTTON_LABEL_WIDTH, 30);
+                upCountLabel[i] = new BackgroundLabel("↑0", keyCountFont, foreColor[i], x + BUTTON_LABEL_WIDTH, BUTTON_START_Y + 46, BUTTON_WIDTH - BUTTON_LABEL_WIDTH, 30);
+            }
         }
         public void SetBackColor(Color color)
         {
+            for (int i = 0; i < BUTTON_COUNT; i++)
+            {
+                ButtonLabel[i].SetBackColor(color);
+                downCountLabel[i].SetBackColor(color);
+                upCountLabel[i].SetBackColor(color);
+            }
         }
 
         public void SetParent(FormMain parent)
         {
+            this.parent = parent;
+            for (int i = 0; i < BUTTON_COUNT; i++)
+            {
+                ButtonLabel[i].SetParent(parent);
+                downCountLabel[i].SetParent(parent);
+                upCountLabel[i].SetParent(parent);
+            }
         }
 
         public static int GetButtonsId(MouseButtons mouseButtons)
         {
             int btnIndex = 0;
+            // Left, and anything that is not a single known button, give LEFT_BUTTON_ID.
+            switch (mouseButtons)
+            {
+                case MouseButtons.Middle: btnIndex = MIDDLE_BUTTON_ID; break;
+                case MouseButtons.Right: btnIndex = RIGHT_BUTTON_ID; break;
+                case MouseButtons.XButton1: btnIndex = XBUTTON1_BUTTON_ID; break;
+                case MouseButtons.XButton2: btnIndex = XBUTTON2_BUTTON_ID; break;
+            }
             return btnIndex;
         }
         public void clear()
         {
+            for (int i = 0; i < BUTTON_COUNT; i++)
+            {
+                keyDownCount[i] = keyUpCount[i] = 0;
+                ButtonLabel[i].SetForeColor(releaseForeColor);
+                ShowCount(i);
+            }
         }
 
         public void Show(MouseButtons mouseButtons, bool keyDown, bool keyAdd)
         {
+            int id = GetButtonsId(mouseButtons);
+            if (keyDown)
+            {
+                if (keyAdd) keyDownCount[id]++;
+                ButtonLabel[id].SetForeColor(foreColor[id]);
+            }
+            else
+            {
+                if (keyAdd) keyUpCount[id]++;
+                ButtonLabel[id].SetForeColor(releaseForeColor);
+            }
+            ShowCount(id);
+        }
+
+        private void ShowCount(int id)
+        {
+            downCountLabel[id].SetText("↓" + keyDownCount[id].ToString());
+            upCountLabel[id].SetText("↑" + keyUpCount[id].ToString());
         }
 
         public bool CheckButtonState(int mouseButtonState, MouseButtons mouseButtons)
@@ -364,7 +453,15 @@ namespace AlteDor
         }
         public Color GetColor(int mouseButtonState)
         {
-            return foreColor[0];
+            // The held button with the lowest ID gives the colour.
+            foreach (MouseButtons button in buttonsById)
+            {
+                if (CheckButtonState(mouseButtonState, button))
+                {
+                    return foreColor[GetButtonsId(button)];
+                }
+            }
+            return releaseForeColor;
         }
     }
 
@@ -444,6 +541,7 @@ namespace AlteDor
         {
             currentDPIValue = lastDPIValue = 0;
             lastPostionX = 0;
+            ShowValue("");
         }
         public void SetParent(FormMain parent)
         {
@@ -476,6 +574,25 @@ namespace AlteDor
                 SetCursorPos(0, parent.Height / 2);
             }
             lastPostionX = moveX;
+            ShowValue(currentDPIValue.ToString());
+        }
+
+        /// <summary>
+        /// Draws the text centred in the block of DPI_VALUE_TEXT_LENGTH glyph widths at textRect,
+        /// only when it changes.
+        /// </summary>
+        private void ShowValue(string text)
+        {
+            if (text == lastDPIValueText || parent == null || parent.backgroundGraphics == null)
+                return;
+            lastDPIValueText = text;
+            Rectangle block = new Rectangle(textRect.X, textRect.Y, textRect.Width * DPI_VALUE_TEXT_LENGTH, textRect.Height);
+            StringFormat centred = new StringFormat();
+            centred.Alignment = StringAlignment.Center;
+            centred.LineAlignment = StringAlignment.Center;
+            parent.backgroundGraphics.FillRectangle(parent.backgroundBrush, block);
+            parent.backgroundGraphics.DrawString(text, dpiFont, dpiBrush, block, centred);
+            parent.Invalidate(block);
         }
 
         public void SetLock(bool locker)
@@ -513,6 +630,19 @@ namespace AlteDor
 
         public void Show()
         {
+            if (parent == null || parent.backgroundGraphics == null)
+                return;
+            parent.backgroundGraphics.FillRectangle(parent.backgroundBrush, imageRect);
+            if (mouseImage != null)
+            {
+                parent.backgroundGraphics.DrawImage(mouseImage, imageRect);
+            }
+            parent.Invalidate(imageRect);
+
+            productNameLabel.SetBackColor(parent.BackColor);
+            cidPidLabel.SetBackColor(parent.BackColor);
+            productNameLabel.SetText(MouseImageFile.productName);
+            cidPidLabel.SetText("CID：" + MouseImageFile.Cid.ToString() + "  PID：" + MouseImageFile.Pid.ToString());
         }
 
         public void UpdateImage(bool rightNow)
@@ -524,6 +654,13 @@ namespace AlteDor
                 Size imageSize = new Size(parent.Height / 2, parent.Height / 2);
                 imageRect = new Rectangle(new Point(parent.Width - imageSize.Width, parent.Height - imageSize.Height), imageSize);
                 mouseImage = MouseImageFile.LoadDefaultImageFile(imageRect);
+                // Name and CID/PID stand to the left of the picture.
+                productNameLabel.SetRect(imageRect.X - 320, imageRect.Y + 30, 320, 86);
+                cidPidLabel.SetRect(imageRect.X - 320, imageRect.Y + 120, 320, 40);
+                if (rightNow)
+                {
+                    Show();
+                }
             }
         }
     }

@@ -169,7 +169,12 @@ namespace AlteDor.AddPid
                             //读出保存的具体文件名称
                             Cid = MouseImageFile.GetCid(strLine);
                             Pid = MouseImageFile.GetPid(strLine);
-                            
+                            productName = MouseImageFile.GetProductName(strLine);
+                            Bitmap image = ReadImageFile(GetFIleDirectory() + "\\" + strLine);
+                            if (image != null)
+                            {
+                                loadedImage = FitImage(image, rect);
+                            }
                         }
                     }
                 }
@@ -180,6 +185,22 @@ namespace AlteDor.AddPid
             }
 
             return loadedImage;
+        }
+        /// <summary>
+        /// The image scaled to fit rect's size, its sides kept in proportion and centred.
+        /// </summary>
+        private static Bitmap FitImage(Image image, Rectangle rect)
+        {
+            Bitmap fitted = new Bitmap(rect.Width, rect.Height);
+            float scale = Math.Min((float)rect.Width / image.Width, (float)rect.Height / image.Height);
+            int width = (int)(image.Width * scale);
+            int height = (int)(image.Height * scale);
+            using (Graphics g = Graphics.FromImage(fitted))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, (rect.Width - width) / 2, (rect.Height - height) / 2, width, height);
+            }
+            return fitted;
         }
         //将鼠标的PID及CID写入配置文件中,保存当前选用的PID图片地址，实际保存PID文件名
         public static void WriteConfigFile(string imageFileName)//将所采用的PID名字写入到配置文件中
@@ -251,9 +272,9 @@ namespace AlteDor.AddPid
         {
             ImageInfo m_ImageInfo = null;
             string fileName = "";
-            // Only a backslash after the first character marks a path. A bare name is cut at its
-            // first '.', so "CID-1_PID-2_M.v2.png" keeps "CID-1_PID-2_M".
-            if (filePathName.IndexOf("\\") > 0)
+            // Only a directory separator after the first character marks a path. A bare name is
+            // cut at its first '.', so "CID-1_PID-2_M.v2.png" keeps "CID-1_PID-2_M".
+            if (filePathName.LastIndexOf(Path.DirectorySeparatorChar) > 0)
             {
                 fileName = Path.GetFileNameWithoutExtension(filePathName);
             }

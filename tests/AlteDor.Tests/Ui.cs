@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AlteDor.Tests
+{
+    /// <summary>
+    /// One UI thread with a running message loop for all tests, as the program has; tests act
+    /// on it through Do (waits) and Post (for modal dialogs, which then block that call), and
+    /// reach private members as the designer's event wiring would.
+    /// </summary>
+    static class Ui
+    {
+        public static readonly string Dongles = Path.Combine(Path.GetTempPath(), "altedor-test-dongles.ini");
+        static readonly Control marshal;
+
+        static Ui()
+        {
+            Environment.SetEnvironmentVariable("ALTEDOR_DONGLES", Dongles);
+            SetDongles("");
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control created = null;
+            Thread thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                IntPtr handle = created.Handle;
+                // Keeps the pointer off the test windows, so no real move reaches them.
+                Cursor.Position = new System.Drawing.Point(5000, 5000);
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            marshal = created;
+        }
+
+        public static void SetDongles(string settings)
+        {
+            File.WriteAllText(Dongles, settings);
+        }
+
+        public static T Do<T>(Func<T> func)
+        {
+            return (T)marshal.Invoke(func);
+        }
+
+        public static void Do(Action action)
+        {
+            marshal.Invoke(action);
+        }
+
+        public static void Post(Action action)
+        {
+            marshal.BeginInvoke(action);
+        }
+
+        public static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!Do(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Waits for an open, visible form of type T (the type's name for types this assembly
+        /// cannot name).
+        /// </summary>
+        public static Form WaitForForm(string typeName)
+        {
+            Form found = null;
+            WaitFor(() =>
+            {
+                found = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
+                return found != null;
+            });
+            return found;
+        }
+
+        public static T WaitForForm<T>() where T : Form
+        {
+            return (T)WaitForForm(typeof(T).Name);
+        }
+
+        public static bool IsOpen(Form form)
+        {
+            return Do(() => Application.OpenForms.Cast<Form>().Contains(form) && form.Visible);
+        }
+
+        public static object Get(object target, string name)
+        {
+            return Field(target, name).GetValue(target);
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            return (T)Get(target, name);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            Field(target, name).SetValue(target, value);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            try
+            {
+                return method.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static void Click(object target, string button)
+        {
+            ((Button)Get(target, button)).PerformClick();
+        }
+
+        static FieldInfo Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return field;
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+    }
+}
