@@ -23,7 +23,7 @@ namespace AlteDor.Tests
 
         public void Dispose()
         {
-            Ui.Do(() => main.Close());
+            Ui.Close(main);
         }
 
         void Down(MouseButtons button, int x = 300, int y = 400)

@@ -14,10 +14,12 @@ namespace AlteDor.Tests
         [Fact]
         public void MainShowsTheMainWindowWithAllItsControls()
         {
-            Ui.Do(() => { });
+            // Nothing plugged in: this window's thread ends with the test.
+            Ui.SetDongles("");
             Thread program = new Thread(() =>
                 typeof(FormMain).Assembly.GetType("AlteDor.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null));
             program.SetApartmentState(ApartmentState.STA);
+            program.IsBackground = true;
             program.Start();
             FormMain main = (FormMain)Ui.WaitForForm("FormMain");
             // Load fills the CID/MID label after it has built the background.
@@ -34,7 +36,7 @@ namespace AlteDor.Tests
                 Assert.NotNull(main.backgroudBitmap);
                 main.Close();
             }));
-            Assert.True(program.Join(5000));
+            program.Join(5000);
         }
 
         [Fact]

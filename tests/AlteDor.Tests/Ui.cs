@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,7 @@ namespace AlteDor.Tests
     {
         public static readonly string Dongles = Path.Combine(Path.GetTempPath(), "altedor-test-dongles.ini");
         static readonly Control marshal;
+        static readonly List<Exception> uiErrors = new List<Exception>();
 
         static Ui()
         {
@@ -28,6 +30,8 @@ namespace AlteDor.Tests
             Control created = null;
             Thread thread = new Thread(() =>
             {
+                // An error on the UI thread fails the test instead of opening an error dialog.
+                Application.ThreadException += (sender, e) => { lock (uiErrors) uiErrors.Add(e.Exception); };
                 created = new Control();
                 created.CreateControl();
                 IntPtr handle = created.Handle;
@@ -41,6 +45,41 @@ namespace AlteDor.Tests
             thread.Start();
             ready.WaitOne();
             marshal = created;
+        }
+
+        /// <summary>
+        /// Closes a main window as the end of the program would: its timers stop and its USB
+        /// endpoints close, so nothing of it runs on in later tests.
+        /// </summary>
+        public static void Close(FormMain main)
+        {
+            Do(() =>
+            {
+                ((System.Windows.Forms.Timer)Get(main, "reportRateTimer")).Stop();
+                ((System.Windows.Forms.Timer)Get(main.mouseWheel, "pictureTimer")).Stop();
+                ((System.Windows.Forms.Timer)Get(main.application, "autoPairTimer")).Stop();
+                main.application.StopPair();
+                CloseEndPoints(Get<WindUSB.USBDeviceSet>(main, "usbDeviceSet"));
+                main.application.formFactory.Hide();
+                main.Close();
+            });
+            lock (uiErrors)
+            {
+                Exception[] errors = uiErrors.ToArray();
+                uiErrors.Clear();
+                Assert.Empty(errors);
+            }
+        }
+
+        public static void CloseEndPoints(WindUSB.USBDeviceSet usbDeviceSet)
+        {
+            foreach (WindUSB.USBDevice device in usbDeviceSet.Devices)
+            {
+                foreach (WindUSB.USBEndPoint endPoint in device.EndPoints)
+                {
+                    endPoint.Close();
+                }
+            }
         }
 
         public static void SetDongles(string settings)
