@@ -174,8 +174,9 @@ namespace AlteDor
         private void wButton_exit_Click(object sender, EventArgs e)
         {
             // The form is hidden rather than closed, so the same instance and its state are reused
-            // when it is shown again.
-            Hide();
+            // when it is shown again. Ending the dialog through DialogResult hides it the same way
+            // and, unlike Hide() under Mono, enables the main window again.
+            DialogResult = DialogResult.Cancel;
         }
 
         private System.Drawing.Point movePoint;

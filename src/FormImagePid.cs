@@ -275,7 +275,7 @@ namespace AlteDor
         {
             // Hiding keeps this instance for reuse. Load runs only on the first show, so the list
             // is not reloaded when the form is shown again.
-            Hide();
+            DialogResult = DialogResult.Cancel;
         }
 
         private void FormImagePid_Paint(object sender, PaintEventArgs e)

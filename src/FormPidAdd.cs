@@ -159,7 +159,7 @@ namespace AlteDor
 
         private void wButton_cancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void wButton_select_Click(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace AlteDor
 
         private void wButton_exit_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
     }
 }

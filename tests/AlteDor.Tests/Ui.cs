@@ -87,14 +87,27 @@ namespace AlteDor.Tests
             File.WriteAllText(Dongles, settings);
         }
 
+        /// <summary>
+        /// Runs func on the UI thread and waits for it; a modal dialog it opens would block it,
+        /// so that fails the test after 10 s instead of hanging the run.
+        /// </summary>
         public static T Do<T>(Func<T> func)
         {
-            return (T)marshal.Invoke(func);
+            if (!marshal.InvokeRequired)
+            {
+                return func();
+            }
+            IAsyncResult result = marshal.BeginInvoke(func);
+            if (!result.AsyncWaitHandle.WaitOne(10000))
+            {
+                throw new TimeoutException("the UI thread did not finish the call");
+            }
+            return (T)marshal.EndInvoke(result);
         }
 
         public static void Do(Action action)
         {
-            marshal.Invoke(action);
+            Do<object>(() => { action(); return null; });
         }
 
         public static void Post(Action action)
@@ -130,6 +143,21 @@ namespace AlteDor.Tests
         public static T WaitForForm<T>() where T : Form
         {
             return (T)WaitForForm(typeof(T).Name);
+        }
+
+        /// <summary>
+        /// Waits for a message box, the program's own or the system's, and closes it with OK.
+        /// Returns its text.
+        /// </summary>
+        public static string CloseMessage(string typeName)
+        {
+            Form box = WaitForForm(typeName);
+            return Do(() =>
+            {
+                string text = box is AlteDor.MessagBox.FormMessageBox ? ((Label)Get(box, "label1")).Text : (string)Get(box, "msgbox_text");
+                box.DialogResult = DialogResult.OK;
+                return text;
+            });
         }
 
         public static bool IsOpen(Form form)
