@@ -177,6 +177,15 @@ namespace AlteDor
             //end update usb list for new added device
         }
 
+        /// <summary>
+        /// Windows' device-change messages reach FindUsb here, as they reach FormMain's.
+        /// </summary>
+        protected override void DefWndProc(ref Message message)
+        {
+            FindUsb(message);
+            base.DefWndProc(ref message);
+        }
+
         public void FindUsb(Message message)
         {
             // Only a node-change wParam triggers a rescan. Other codes of this message are
