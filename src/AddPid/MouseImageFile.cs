@@ -159,7 +159,7 @@ namespace AlteDor.AddPid
             {
                 using (FileStream aFile = new FileStream(GetConfigFIleName(), FileMode.Open))
                 {
-                    using (StreamReader sr = new StreamReader(aFile, Encoding.Default))
+                    using (StreamReader sr = new StreamReader(aFile, Encoding.GetEncoding("gb2312")))
                     {
                         // Only the first line is read. An empty file leaves Cid and Pid unchanged,
                         // and a line with a bad name sets both to 0.

@@ -207,14 +207,16 @@ namespace AlteDor.Tests
         [Fact]
         public void DefaultIsWrittenAndTheMainWindowShowsIt()
         {
+            // config.ini is written in GB2312, as the product names are Chinese.
+            Image("CID-12_PID-36_鼠标.png", Color.SkyBlue);
             FormImagePid products = OpenProducts();
-            Select(products, "M2");
+            Select(products, "鼠标");
             Ui.Do(() => Ui.Click(products, "wButton_default"));
 
-            Assert.Equal("CID-12_PID-35_M2.png", File.ReadAllText(Path.Combine(folder, "config.ini")).Trim());
+            Assert.Equal("CID-12_PID-36_鼠标.png", File.ReadAllText(Path.Combine(folder, "config.ini"), System.Text.Encoding.GetEncoding("gb2312")).Trim());
             Assert.Equal(12, MouseImageFile.Cid);
-            Assert.Equal(35, MouseImageFile.Pid);
-            Assert.Equal("M2", Ui.Get<BackgroundLabel>(main.application.mouseImage, "productNameLabel").Text);
+            Assert.Equal(36, MouseImageFile.Pid);
+            Assert.Equal("鼠标", Ui.Get<BackgroundLabel>(main.application.mouseImage, "productNameLabel").Text);
             Rectangle picture = main.application.mouseImage.imageRect;
             Color shown = Ui.Do(() => main.backgroudBitmap.GetPixel(picture.X + picture.Width / 2, picture.Y + picture.Height / 2));
             Assert.Equal(Color.SkyBlue.ToArgb(), shown.ToArgb());
