@@ -17,7 +17,7 @@ namespace AlteDor
             InitializeComponent();
             FormBorderStyle = FormBorderStyle.None;
             label_name.Text = Language.GetString("FormAbout_label_name", label_name.Text);
-            label_version.Text = Language.GetString("FormAbout_label_version", label_version.Text) + Application.ProductVersion;
+            label_version.Text = Language.GetString("FormAbout_label_version", label_version.Text) + typeof(FormAbout).Assembly.GetName().Version.ToString();
             wButton_OK.Text = Language.GetString("FormAbout_wButton_OK", wButton_OK.Text);
         }
 

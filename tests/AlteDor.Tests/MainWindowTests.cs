@@ -178,6 +178,16 @@ namespace AlteDor.Tests
         }
 
         [Fact]
+        public void BackgroundAndPictureFollowTheWindowSize()
+        {
+            Ui.Do(() => main.ClientSize = new Size(main.ClientSize.Width + 100, main.ClientSize.Height + 50));
+
+            Assert.Equal(Ui.Do(() => main.Size), Ui.Do(() => main.backgroudBitmap.Size));
+            Rectangle picture = main.application.mouseImage.imageRect;
+            Assert.Equal(Ui.Do(() => new Point(main.Width, main.Height)), new Point(picture.Right, picture.Bottom));
+        }
+
+        [Fact]
         public void ButtonIdsAndTheColourOfTheLowestHeldButton()
         {
             Assert.Equal(MouseButton.XBUTTON2_BUTTON_ID, MouseButton.GetButtonsId(MouseButtons.XButton2));

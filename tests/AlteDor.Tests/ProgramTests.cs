@@ -33,7 +33,11 @@ namespace AlteDor.Tests
                 Assert.True(main.ClientSize.Width >= 780);
                 Assert.Equal("对码(Enter)", main.Controls["wButton_Pair"].Text);
                 Assert.NotNull(main.Controls["checkBox_autoPair"]);
-                Assert.NotNull(main.backgroudBitmap);
+                // The window paints the background bitmap, grid lines included (x = 40, 80 …).
+                Bitmap shot = new Bitmap(main.ClientSize.Width, main.ClientSize.Height);
+                main.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                Assert.NotEqual(Color.White.ToArgb(), main.backgroudBitmap.GetPixel(40, 600).ToArgb());
+                Assert.Equal(main.backgroudBitmap.GetPixel(40, 600), shot.GetPixel(40, 600));
                 main.Close();
             }));
             program.Join(5000);
