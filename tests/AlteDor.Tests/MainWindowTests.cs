@@ -138,7 +138,7 @@ namespace AlteDor.Tests
             Ui.Do(() => { ((CheckBox)Ui.Get(setting, "checkBox_white")).Checked = false; Ui.Click(setting, "wButton_OK"); });
 
             Assert.Equal(Color.Black.ToArgb(), Ui.Do(() => main.BackColor).ToArgb());
-            Assert.Equal(Color.Black.ToArgb(), Pixel(300, 470).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), Pixel(300, 300).ToArgb());
             // The trace's dots follow the mode; a larger zoom leaves their centres unblended.
             FormSetting.zoom = 6;
             Down(MouseButtons.Left, 100, 500);
