@@ -137,7 +137,13 @@ namespace WindUSB
             }
             try
             {
-                foreach (string line in File.ReadAllLines(fileName))
+                string[] lines;
+                // Shared for writing too, so an editor or a test can save it meanwhile.
+                using (StreamReader reader = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                {
+                    lines = reader.ReadToEnd().Split('\n');
+                }
+                foreach (string line in lines)
                 {
                     int index = line.IndexOf('=');
                     if (index > 0 && !line.StartsWith("#"))

@@ -82,9 +82,21 @@ namespace AlteDor.Tests
             }
         }
 
+        /// <summary>
+        /// Replaces the stand-in's settings in one step, so it never reads them half written.
+        /// </summary>
         public static void SetDongles(string settings)
         {
-            File.WriteAllText(Dongles, settings);
+            string next = Dongles + ".next";
+            File.WriteAllText(next, settings);
+            if (File.Exists(Dongles))
+            {
+                File.Replace(next, Dongles, null);
+            }
+            else
+            {
+                File.Move(next, Dongles);
+            }
         }
 
         /// <summary>
