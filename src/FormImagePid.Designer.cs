@@ -65,7 +65,10 @@ namespace AlteDor
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dataGridView_Pid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridView_Pid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // Fixed heights that fit the 15 pt fonts: Mono neither sizes the headers itself nor
+            // draws a cell's text that is taller than its row.
+            this.dataGridView_Pid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            this.dataGridView_Pid.ColumnHeadersHeight = 36;
             this.dataGridView_Pid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ProductName,
             this.cid,
@@ -84,7 +87,7 @@ namespace AlteDor
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dataGridView_Pid.RowHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.dataGridView_Pid.RowHeadersWidth = 61;
-            this.dataGridView_Pid.RowTemplate.Height = 23;
+            this.dataGridView_Pid.RowTemplate.Height = 32;
             this.dataGridView_Pid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_Pid.Size = new System.Drawing.Size(510, 408);
             this.dataGridView_Pid.TabIndex = 0;
