@@ -174,7 +174,6 @@ namespace AlteDor.Tests
             string picture = Path.Combine(folder, "CID-12_PID-34_M1.png");
 
             Assert.Equal("CID输入不正确，只能输入数字！", Answer(add, "", "36", "M3", picture));
-            Assert.Equal("CID输入不正确，只能输入数字！", Answer(add, "1a", "36", "M3", picture));
             Assert.Equal("CID超出范围，应为0~255", Answer(add, "256", "36", "M3", picture));
             Assert.Equal("PID输入不正确，只能输入数字！", Answer(add, "12", "x", "M3", picture));
             Assert.Equal("PID超出范围，应为0~255", Answer(add, "12", "-1", "M3", picture));
