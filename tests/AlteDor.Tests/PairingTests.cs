@@ -229,7 +229,8 @@ namespace AlteDor.Tests
             Ui.WaitFor(() => Text(fastConnect, "CurrentNameLabel") == "MOUSE-01");
             Assert.Equal("MOUSE-01", Text(fastConnect, "PrevSetNameLabel"));
             Assert.Equal(Color.Green, BackColor(fastConnect, "CurrentNameLabel"));
-            Assert.True(fastConnect.isConnected);
+            // The connection state follows the name, in a report of its own.
+            Ui.WaitFor(() => fastConnect.isConnected);
 
             Ui.SetDongles("nrf=0\n");
             Ui.Do(() => usb.UpdateDevices());
