@@ -533,6 +533,7 @@ namespace AlteDor
         SolidBrush dpiBrush = new SolidBrush(Color.FromArgb(255, Color.Blue));
         public Rectangle textRect = new Rectangle(0, 0, 60, 96);
         public string lastDPIValueText = "";
+        StringFormat centred = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
         public MouseDPI()
         {
@@ -587,9 +588,6 @@ namespace AlteDor
                 return;
             lastDPIValueText = text;
             Rectangle block = new Rectangle(textRect.X, textRect.Y, textRect.Width * DPI_VALUE_TEXT_LENGTH, textRect.Height);
-            StringFormat centred = new StringFormat();
-            centred.Alignment = StringAlignment.Center;
-            centred.LineAlignment = StringAlignment.Center;
             parent.backgroundGraphics.FillRectangle(parent.backgroundBrush, block);
             parent.backgroundGraphics.DrawString(text, dpiFont, dpiBrush, block, centred);
             parent.Invalidate(block);

@@ -170,10 +170,12 @@ namespace AlteDor.AddPid
                             Cid = MouseImageFile.GetCid(strLine);
                             Pid = MouseImageFile.GetPid(strLine);
                             productName = MouseImageFile.GetProductName(strLine);
-                            Bitmap image = ReadImageFile(GetFIleDirectory() + "\\" + strLine);
-                            if (image != null)
+                            using (Bitmap image = ReadImageFile(GetFIleDirectory() + "\\" + strLine))
                             {
-                                loadedImage = FitImage(image, rect);
+                                if (image != null)
+                                {
+                                    loadedImage = FitImage(image, rect);
+                                }
                             }
                         }
                     }
