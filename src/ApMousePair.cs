@@ -375,6 +375,13 @@ namespace AlteDor
             {
                 pairStateLabel.SetForeColor(Color.Red);
                 pairStateLabel.SetText("USB错误！");
+                // StopPair has ended the poll, so the button is given back for another attempt.
+                parent.Invoke(new Action(() =>
+                {
+                    wButton_Pair.Enabled = true;
+                    wButton_Pair.SetBackColor(Color.Red);
+                    wButton_Pair.Text = "对码(Enter)";
+                }));
             }
             else if (result == PairResults.Fail)
             {

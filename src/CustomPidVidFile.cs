@@ -43,7 +43,7 @@ namespace AlteDor
             List<string> vidPidList = new List<string>();
             try
             {
-                using (FileStream fs = new FileStream(GetPidVidConfigFIleName(), FileMode.Open))
+                using (FileStream fs = new FileStream(GetPidVidConfigFIleName(), FileMode.Open, FileAccess.Read))
                 {
                     using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.Default))
                     {

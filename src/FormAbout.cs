@@ -31,7 +31,11 @@ namespace AlteDor
             GraphicsPath FormPath;
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
             FormPath = GetRoundedRectPath(rect, 60);
+            // The path and the region it replaces are released here; paints come often.
+            Region oldRegion = this.Region;
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         private GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)

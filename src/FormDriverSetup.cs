@@ -394,16 +394,16 @@ namespace AlteDor
 
         private void button_setup_Click(object sender, EventArgs e)
         {
-            // Installing straight from the first step needs an InfWriter, so sources are loaded
-            // and one is built here. Setup files are not generated on this path.
+            // Installing straight from the first step needs the sources loaded. The InfWriter is
+            // built here for the device selected now. Setup files are not generated on this path.
             if(comboBoxDriverResource.SelectedItem == null)
             {
                 LoadDriverSource();
-                CreateDriverData();
             }
 
             if(comboBoxDriverResource.SelectedItem != null)
             {
+                CreateDriverData();
                 SetupDriver();
             }
         }

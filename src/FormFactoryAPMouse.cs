@@ -44,7 +44,11 @@ namespace AlteDor
 
             // The arc box is 60 by 60, so each corner curve has a radius of 30 pixels, not 60.
             FormPath = GetRoundedRectPath(rect, 60);
+            // The path and the region it replaces are released here; paints come often.
+            Region oldRegion = this.Region;
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         private System.Drawing.Drawing2D.GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
@@ -157,7 +161,8 @@ namespace AlteDor
 
         private void wButton_setup_Click(object sender, EventArgs e)
         {
-            new FormDriverSetup().ShowDialog();
+            using (FormDriverSetup formDriverSetup = new FormDriverSetup())
+                formDriverSetup.ShowDialog();
         }
 
         private void wButton_product_Click(object sender, EventArgs e)
@@ -168,6 +173,7 @@ namespace AlteDor
                 // last stored.
                 formImagePid = new FormImagePid(parent, mouseImage);
                 formImagePid.ShowDialog();
+                formImagePid.Dispose();
             }
         }
 

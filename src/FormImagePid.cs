@@ -51,7 +51,11 @@ namespace AlteDor
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
             FormPath = GetRoundedRectPath(rect, 60);
 
+            // The path and the region it replaces are released here; paints come often.
+            Region oldRegion = this.Region;
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         private GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
@@ -150,7 +154,7 @@ namespace AlteDor
                 // Selects the last row after the reload.
                 if (dataGridView_Pid.Rows.Count > 0)
                 {
-                    dataGridView_Pid.Rows[dataGridView_Pid.Rows.Count - 1].Selected = true;
+                    dataGridView_Pid.CurrentCell = dataGridView_Pid.Rows[dataGridView_Pid.Rows.Count - 1].Cells[0];
                 }
             }
         }

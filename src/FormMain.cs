@@ -96,9 +96,10 @@ namespace AlteDor
         }
         public void RePaint()
         {
-            // The old bitmap is kept until its replacement is built and assigned, and only then
-            // disposed.
+            // The old bitmap and its graphics are kept until the replacement is built and
+            // assigned, and only then disposed.
             Bitmap lastBitmap = backgroudBitmap;
+            Graphics lastGraphics = backgroundGraphics;
             Bitmap tempBitmap = new Bitmap(Width, Height);
             backgroudBitmap = tempBitmap;
             backgroundBrush = new SolidBrush(this.BackColor);
@@ -112,6 +113,7 @@ namespace AlteDor
             // Each RePaint blanks the CID/MID text that FormMain_Load set.
             label_VID.Text = "";
             ShowBackgroundGrid();
+            if (lastGraphics != null) lastGraphics.Dispose();
             if (lastBitmap != null) lastBitmap.Dispose();
         }
         public void BackgroundInit()
@@ -131,7 +133,8 @@ namespace AlteDor
         {
             Pen penGrid = new Pen(Color.Gray, 1f);
             // The brush replaces the pen's colour with gray at alpha 50, so the grid stays faint.
-            penGrid.Brush = new SolidBrush(Color.FromArgb(50, Color.Gray));
+            SolidBrush brushGrid = new SolidBrush(Color.FromArgb(50, Color.Gray));
+            penGrid.Brush = brushGrid;
             penGrid.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
             int offSet = 0;
             int painSize = 40;
@@ -150,6 +153,8 @@ namespace AlteDor
                 offSet += painSize;
                 backgroundGraphics.DrawLine(penGrid, 0, offSet, Width, offSet);
             }
+            penGrid.Dispose();
+            brushGrid.Dispose();
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -572,7 +577,8 @@ namespace AlteDor
             if (moveX > parent.Width - 100)
             {
                 SetLock(true);
-                SetCursorPos(0, parent.Height / 2);
+                Point start = parent.PointToScreen(new Point(0, parent.Height / 2));
+                SetCursorPos(start.X, start.Y);
             }
             lastPostionX = moveX;
             ShowValue(currentDPIValue.ToString());

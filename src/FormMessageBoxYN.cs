@@ -70,7 +70,11 @@ namespace AlteDor
             Rectangle form = new Rectangle(0, 0, this.Width, this.Height);
             // 60 is the arc box size, giving corners with a 30-pixel radius.
             FormPath = GetRoundedRectPath(form, 60);
+            // The path and the region it replaces are released here; paints come often.
+            Region oldRegion = this.Region;
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         /// <summary>

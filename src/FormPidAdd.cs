@@ -186,7 +186,11 @@ namespace AlteDor
             System.Drawing.Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
             // The region is rebuilt on every paint so it follows the current form size.
             FormPath = GetRoundedRectPath(rect, 60);
+            // The path and the region it replaces are released here; paints come often.
+            System.Drawing.Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         private System.Drawing.Drawing2D.GraphicsPath GetRoundedRectPath(System.Drawing.Rectangle rect, int radius)

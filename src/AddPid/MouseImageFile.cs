@@ -139,11 +139,11 @@ namespace AlteDor.AddPid
                 len = (int)stream.Length;
                 byte[] imageBuffer = new byte[len];
                 stream.Read(imageBuffer, 0, (int)len);
+                stream.Close();
                 // Image.FromStream needs its stream for the image's lifetime. So the bytes go to a
                 // MemoryStream and are copied into a new Bitmap that stands on its own. Any
                 // failure returns null.
                 Image returnImage = Image.FromStream(new MemoryStream(imageBuffer));
-                stream.Close();
                 tempBitmap = new Bitmap(returnImage); //嵌入图片
             }
             catch (Exception)
@@ -419,9 +419,7 @@ namespace AlteDor.AddPid
                 // throwing.
                 if (IsRealImage(fileName))
                 {
-                    FileStream fs = new FileStream(fileName, FileMode.Open);
-                    image = Image.FromStream(fs);
-                    fs.Close();
+                    image = ReadImageFile(fileName);
                 }
             }
             return image;

@@ -93,7 +93,11 @@ namespace AlteDor.MessagBox
 			// This is the same outline as in FormMessageBox: 60 is the arc box size, giving
 			// corners of radius 30.
 			FormPath = GetRoundedRectPath(rect, 60);
+			// The path and the region it replaces are released here; paints come often.
+			Region oldRegion = this.Region;
 			this.Region = new Region(FormPath);
+			FormPath.Dispose();
+			if (oldRegion != null) oldRegion.Dispose();
 
 		}
 		/// <summary>

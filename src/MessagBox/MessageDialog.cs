@@ -17,16 +17,16 @@ namespace AlteDor.MessagBox
             if (buttonCount == 1 || buttonCount == 0)
             {
                 //form dialog
-                FormMessageBox MessageDialog = new FormMessageBox(text);
-                return MessageDialog.ShowDialog();
+                using (FormMessageBox MessageDialog = new FormMessageBox(text))
+                    return MessageDialog.ShowDialog();
 
             }
             else if (buttonCount == 2)
             {
                 //form dialog
 
-                FormMessageBoxYN MessageDialog = new FormMessageBoxYN(text);
-                return MessageDialog.ShowDialog();
+                using (FormMessageBoxYN MessageDialog = new FormMessageBoxYN(text))
+                    return MessageDialog.ShowDialog();
             }
 
 
@@ -51,20 +51,22 @@ namespace AlteDor.MessagBox
         {
             //form dialog
 
-            FormInputBox MessageDialog = new FormInputBox(text, initValue);
-            // The check callback is attached only when one is given.
-            if (_CheckInputValue != null)
+            using (FormInputBox MessageDialog = new FormInputBox(text, initValue))
             {
-                MessageDialog.CheckInputValue += _CheckInputValue;
-            }
+                // The check callback is attached only when one is given.
+                if (_CheckInputValue != null)
+                {
+                    MessageDialog.CheckInputValue += _CheckInputValue;
+                }
 
-            // Returns null when the dialog ends with anything but OK, for example on cancel.
-            if (MessageDialog.ShowDialog() == DialogResult.OK)
-            {
-                return MessageDialog.newValue;
-            }
+                // Returns null when the dialog ends with anything but OK, for example on cancel.
+                if (MessageDialog.ShowDialog() == DialogResult.OK)
+                {
+                    return MessageDialog.newValue;
+                }
 
-            return null;
+                return null;
+            }
         }
 
         /// <summary>
@@ -76,9 +78,9 @@ namespace AlteDor.MessagBox
         {
             //form dialog
 
-            FormPassword MessageDialog = new FormPassword(text);
-            // The text argument becomes the password the input must match; it is never displayed.
-            return MessageDialog.ShowDialog();
+            using (FormPassword MessageDialog = new FormPassword(text))
+                // The text argument becomes the password the input must match; it is never displayed.
+                return MessageDialog.ShowDialog();
         }
     }
 }

@@ -68,6 +68,12 @@ namespace AlteDor.Tests
         public void WizardWritesTheDriverPackageAndInstallsIt()
         {
             Assert.Equal(new[] { "25A7:FA68" }, Devices());
+            // Setup after a visit to the driver-info step builds its writer too; no package yet.
+            Click("button_next");
+            Click("button_prev");
+            Ui.Do(() => Control<Button>("button_setup").PerformClick());
+            Assert.Equal("驱动安装失败！", Ui.CloseMessage("MessageBoxForm"));
+
             Click("button_next");
             Assert.True(Ui.Do(() => Control<PropertyGrid>("propertyGrid_driverInfo").Visible));
             Assert.Equal("2.4G Receiver", Device.DeviceDescription);

@@ -147,12 +147,13 @@ namespace AlteDor.Tests
         }
 
         [Fact]
-        public void FourFailedReadsShowAUsbError()
+        public void FourFailedReadsShowAUsbErrorAndGiveTheButtonBack()
         {
             Open(Receiver(MatchingMouse, answers: 0));
             Ui.Do(() => PairButton.PerformClick());
 
             Ui.WaitFor(() => Ui.Get<BackgroundLabel>(main.application, "pairStateLabel").Text == "USB错误！");
+            Assert.True(Ui.Do(() => PairButton.Enabled));
         }
 
         [Fact]
