@@ -156,7 +156,7 @@ namespace AlteDor
             if (pair_state==PairResults.None || pair_state == PairResults.ReadFail)
             {
                 //定时器已超时，没有收到USB鼠标的回应，等待超时
-                if ((int)escapedTime >= 20)
+                if (escapedTime >= 20)
                 {
                     pair_timer_count = 0;
                     pairingTimer.Enabled = false;

@@ -26,10 +26,9 @@ namespace AlteDor
 
         public static bool IsIHexString(string hex)
         {
-            string s = hex;
-            for (int i = 0; i < s.Length; i++)
+            for (int i = 0; i < hex.Length; i++)
             {
-                char chr = s[i];
+                char chr = hex[i];
                 if (!HexSet.Contains(chr))
                 {
                     return false;

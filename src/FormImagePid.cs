@@ -166,7 +166,7 @@ namespace AlteDor
 
         private ImageInfo GetImageInfo(string cid, string pid, string productName)
         {
-            ImageInfo info = null; ;
+            ImageInfo info = null;
             for (int i = 0; i < products.Count; i++)
             {
                 // Returns the first product whose three displayed values all match, or null if
@@ -198,7 +198,7 @@ namespace AlteDor
 
                 string deletetxt = Language.GetString("FormImagePid_DeleteOK", "确定删除该产品型号?");
                 string productModelTxt = Language.GetString("FormImagePid_ProductModel", "产品型号：");
-                if ( MessageDialog.Show(deletetxt + "\r\n     CID：" + cid.ToString() + "\r\n     PID：" + pid.ToString() + "\r\n"
+                if ( MessageDialog.Show(deletetxt + "\r\n     CID：" + cid + "\r\n     PID：" + pid + "\r\n"
                     + productModelTxt + productModel, 2) == DialogResult.OK)
                 {
                     ImageInfo info = GetImageInfo(cid, pid, productModel);

@@ -100,8 +100,7 @@ namespace AlteDor
             // assigned, and only then disposed.
             Bitmap lastBitmap = backgroudBitmap;
             Graphics lastGraphics = backgroundGraphics;
-            Bitmap tempBitmap = new Bitmap(Width, Height);
-            backgroudBitmap = tempBitmap;
+            backgroudBitmap = new Bitmap(Width, Height);
             backgroundBrush = new SolidBrush(this.BackColor);
             backgroundGraphics = Graphics.FromImage(backgroudBitmap);
             backgroundGraphics.SmoothingMode = 

@@ -135,10 +135,9 @@ namespace AlteDor.AddPid
             {
                 FileStream stream = File.OpenRead(path);
 
-                int len = 0;
-                len = (int)stream.Length;
+                int len = (int)stream.Length;
                 byte[] imageBuffer = new byte[len];
-                stream.Read(imageBuffer, 0, (int)len);
+                stream.Read(imageBuffer, 0, len);
                 stream.Close();
                 // Image.FromStream needs its stream for the image's lifetime. So the bytes go to a
                 // MemoryStream and are copied into a new Bitmap that stands on its own. Any

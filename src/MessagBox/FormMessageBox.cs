@@ -98,7 +98,6 @@ namespace AlteDor.MessagBox
         {
             if (e.Button == MouseButtons.Left)
             {
-                Point mp = movePoint;
                 // movePoint is the press point in form coordinates. Shifting Location by the
                 // pointer's offset from it keeps the same spot of the form under the pointer.
                 this.Location = new Point(this.Location.X + e.X - movePoint.X, this.Location.Y + e.Y - movePoint.Y);

@@ -74,7 +74,6 @@ namespace AlteDor.MessagBox
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				Point mp = movePoint;
 				this.Location = new Point(this.Location.X + e.X - movePoint.X, this.Location.Y + e.Y - movePoint.Y);
 			}
 		}
