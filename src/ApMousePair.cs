@@ -110,7 +110,7 @@ namespace AlteDor
         {
             PairResults  pair_state = PairResults.None;
             byte[] addr = new byte[4];
-            byte[] buffer = usbDeviceSet.GetFeature(GetFeatureEPID, (byte)7, 9);
+            byte[] buffer = usbDeviceSet.GetFeature(GetFeatureEPID, 7, 9);
 
             // The timer ticks every 200 ms, so five ticks make one second of escapedTime.
             escapedTime = ++pair_timer_count / 5;

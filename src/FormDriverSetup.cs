@@ -36,7 +36,7 @@ namespace AlteDor
             if(step > 0)
             {
                 // The index stays within 0..3. Only the sign of step matters.
-                if(tabIndex < 3)    
+                if(tabIndex < MaxTabCount)    
                 {
                     tabIndex++;
                 }
@@ -190,7 +190,7 @@ namespace AlteDor
         {
             // Only a node-change wParam triggers a rescan. Other codes of this message are
             // ignored.
-            if (message.Msg == 0x0219)
+            if (message.Msg == WindUSB.USBDeviceSet.WM_DEVICECHANGE)
             {
                 if (message.WParam.ToInt32() == DBT_DEVNODES_CHANGED)
                 {

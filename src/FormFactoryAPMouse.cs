@@ -95,68 +95,68 @@ namespace AlteDor
 
         private void wButton_lowCarrier_Click(object sender, EventArgs e)
         {
-            // Every test command is report 2 with an 8-byte payload. Only the third byte changes
-            // between buttons: 0 to 2 are low, mid and high carrier, 3 to 6 are data carrier, and
+            // Every test command is 8-byte feature report 7 on the pairing write endpoint. Only the
+            // third byte changes between the 0xa3 buttons: 0 to 2 are low, mid and high carrier, 3 to 6 are data carrier, and
             // 7 to 10 are receive.
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 0, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 0, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_midCarrier_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 1, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 1, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_highCarrier_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 2, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 2, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_mtk_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa1, 0, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa1, 0, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_lowData_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 3, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 3, 0, 0, 0, 0, 0 });
 
         }
 
         private void wButton_midData_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 4, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 4, 0, 0, 0, 0, 0 });
 
         }
 
         private void wButton_highData_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 5, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 5, 0, 0, 0, 0, 0 });
 
         }
 
         private void wButton_allData_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 6, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 6, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_lowReceived_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 7, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 7, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_midReceived_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 8, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 8, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_highReceived_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 9, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 9, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_allReceived_Click(object sender, EventArgs e)
         {
-            uSBDeviceSet.WriteFeature(2, new byte[] { 7, 0xa3, 10, 0, 0, 0, 0, 0 });
+            uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 10, 0, 0, 0, 0, 0 });
         }
 
         private void wButton_setup_Click(object sender, EventArgs e)
