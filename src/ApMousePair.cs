@@ -324,21 +324,21 @@ namespace AlteDor
                 return;
 
             var usbDevice = usbDeviceSet.GetUSBDevice();
-            bool b = usbDevice != null;
+            bool present = usbDevice != null;
             // All control updates go through parent.Invoke so they run on the form's thread.
             parent.Invoke(new Action(() =>
             {
-                formFactory.UIEnable(b);
+                formFactory.UIEnable(present);
                 pairStateLabel.SetText("");
                 wButton_Pair.Text = "对码(Enter)";
-                wButton_Pair.Enabled = b;
+                wButton_Pair.Enabled = present;
 
-                if (b) 
+                if (present) 
                     wButton_Pair.SetDefaultBackColor(true);
 
                 // A plug or unplug aborts any pairing in progress.
                 StopPair();
-                if (b && checkBox_autoPair.Checked)
+                if (present && checkBox_autoPair.Checked)
                 {
                     // Restarts the 500 ms delay, so repeated change events start only one pairing
                     // after the last one.

@@ -277,8 +277,7 @@ namespace AlteDor
 
         private void wButton_exit_Click(object sender, EventArgs e)
         {
-            // Hiding keeps this instance for reuse. Load runs only on the first show, so the list
-            // is not reloaded when the form is shown again.
+            // Ending the dialog closes it; the engineer window builds a new list on each opening.
             DialogResult = DialogResult.Cancel;
         }
 

@@ -284,20 +284,20 @@ namespace AlteDor
         }
         public void SetColor()
         {
-            Color colorDot, colorPart2;
+            Color colorDot, colorReportRate;
             // BackColor is set before it is handed to the components. RePaint reads BackColor for
             // its fill brush, so it picks up the new mode only when run after this.
             if (FormSetting.isWhiteColorMode)
             {
                 this.BackColor = Color.White;
                 colorDot = Color.Black;
-                colorPart2 = Color.Blue;
+                colorReportRate = Color.Blue;
             }
             else
             {
                 this.BackColor = Color.Black;
                 colorDot = Color.White;
-                colorPart2 = Color.Gold;
+                colorReportRate = Color.Gold;
             }
             mouseMove.SetDotPenColor(colorDot);
             mouseButton.SetBackColor(this.BackColor);
@@ -305,7 +305,7 @@ namespace AlteDor
             mouseCursor.SetBackColor(this.BackColor);
             mouseWheel.SetForeColor(colorDot);
             mouseWheel.SetBackColor(this.BackColor);
-            mouseReportRate.SetForeColor(colorPart2);
+            mouseReportRate.SetForeColor(colorReportRate);
             mouseReportRate.SetBackColor(this.BackColor);
             application.SetForeColor(colorDot);
             application.SetBackColor(this.BackColor);

@@ -127,10 +127,6 @@ namespace AlteDor.APP.nrf51822FastConnect
             {
                 return;
             }
-            if (this.parent == null)
-            {
-                return;
-            }
             if (this.usbDeviceSet.GetUSBDevice() != null)
             {
                 // 连接
@@ -168,8 +164,8 @@ namespace AlteDor.APP.nrf51822FastConnect
                         Array.Copy(rp.reportBuff, 0, DataBuff, 1, rp.reportBuff.Length - 1);
 
                         // The checksum is the XOR of the report ID and every report byte except
-                        // the last, which holds the expected value. The two spare zero bytes at
-                        // the end of DataBuff don't change an XOR. For ID 0x09 and bytes C1 01 01,
+                        // the last, which holds the expected value. The spare zero byte at the
+                        // end of DataBuff doesn't change an XOR. For ID 0x09 and bytes C1 01 01,
                         // the last byte must be 0xC8.
                         if (this.GetCheckSum(DataBuff) == rp.reportBuff[rp.reportBuff.Length - 1])
                         {
