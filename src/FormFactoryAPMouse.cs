@@ -96,8 +96,8 @@ namespace AlteDor
         private void wButton_lowCarrier_Click(object sender, EventArgs e)
         {
             // Every test command is 8-byte feature report 7 on the pairing write endpoint. Only the
-            // third byte changes between the 0xa3 buttons: 0 to 2 are low, mid and high carrier, 3 to 6 are data carrier, and
-            // 7 to 10 are receive.
+            // third byte changes between the 0xa3 buttons: 0 to 2 are low, mid and high carrier,
+            // 3 to 6 are data carrier, and 7 to 10 are receive.
             uSBDeviceSet.WriteFeature(ApMousePair.WriteFeatureEPID, new byte[] { 7, 0xa3, 0, 0, 0, 0, 0, 0 });
         }
 
